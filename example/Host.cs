@@ -30,12 +30,15 @@ public static class Host
 		Obj("Auto_Checked").SetActive(false);
 		Add<MenueButtonSounds>("Sounds").gameObject.AddComponent<AudioSource>();
 		Obj("Share").AddComponent<SharePlugin>();
-		Add<Menu_GUI>("MenuGUI");
+		Button<menubutton>("Setting", 650, 300, "MenuBtnType", MenuButton.Setting, "window", Obj("Setting"));
+		Button<menubutton>("Exit", 650, 380, "MenuBtnType", MenuButton.Exit);
+		Add<Menu_GUI>("MenuGUI", "menu", Obj("Setting"));
 	}
 
 	static void Race()
 	{
 		Obj("bus").AddComponent<Rigidbody>();
+		Obj("bus").AddComponent<CarControl>();
 		Add<Finish_Line>("bus");
 		Add<GamePlayClass>("GamePlayPanal");
 		Add<PasuedClass>("PausePanal", "GamePanal", Obj("GamePlayPanal"));

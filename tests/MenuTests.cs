@@ -73,6 +73,35 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void OnGuiSettingsPanelSavesAndClosesBySaveOrEscape()
+	{
+		Do("scene 0", "touch 700 320");
+		Assert.False(Active("Setting"));
+		Assert.True(Drawn("button \"SIMULATION\""));
+		Do("touch 336 244", "touch 428 360");
+		Assert.Equal("False", PlayerPrefs.GetString("simulation"));
+		Assert.Equal(156, PlayerPrefs.GetInt("sonsitivity"));
+		Do("touch 620 130");
+		Assert.True(Active("Setting"));
+		Assert.False(Drawn("button \"SIMULATION\""));
+		Do("touch 700 320", "key Escape");
+		Assert.True(Active("Setting"));
+		Assert.False(Drawn("button \"SIMULATION\""));
+	}
+
+	[Fact]
+	public void OnGuiQuitDialogClosesOnNoAndQuitsOnYes()
+	{
+		Do("scene 0", "touch 700 400");
+		Assert.True(Drawn("texture Menu_GUI.texQuitBG"));
+		Do("touch 500 230");
+		Assert.False(Drawn("texture Menu_GUI.texQuitBG"));
+		Assert.False(Engine.quit);
+		Do("touch 700 400", "touch 300 230");
+		Assert.True(Engine.quit);
+	}
+
+	[Fact]
 	public void LoadingScreenLoadsTheRace()
 	{
 		Do("scene 2", "wait 0.1");

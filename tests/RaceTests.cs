@@ -29,6 +29,60 @@ public class RaceTests : Play
 	}
 
 	[Fact]
+	public void PadsDriveTheBusOnlyAfterTheCountdown()
+	{
+		Do("scene 1", "press RacePad", "wait 1");
+		Assert.Equal("0 KPH", Label("sp"));
+		Do("release RacePad", "wait 7.2", "press RacePad", "wait 1");
+		Assert.True(LapTimer.carSpeed > 0);
+		Assert.Equal(LapTimer.carSpeed + " KPH", Label("sp"));
+		Assert.True(Drawn("button \"KPH: " + LapTimer.carSpeed + "\""));
+		Do("release RacePad", "press BrakePad", "wait 2");
+		Assert.Equal("0 KPH", Label("sp"));
+		Assert.Equal(0, LapTimer.carSpeed);
+	}
+
+	static void Lap()
+	{
+		Do("enter 1 CheckPoint", "enter 2 CheckPoint", "enter 3 CheckPoint", "enter Finish Finish", "wait 0.1");
+	}
+
+	[Fact]
+	public void FinishedLapBringsUpTheFinishPanel()
+	{
+		Do("scene 1", "wait 1");
+		Lap();
+		Assert.False(Active("GamePlayPanal"));
+		Assert.True(Active("FinishPanal"));
+		Assert.Equal("00:0:1", Label("GameTime"));
+		Assert.True(Active("unityAds") || Count(Ad) == 2);
+		Do("tap FinishReplay");
+		Assert.Contains("load level 1", Engine.log);
+		Lap();
+		Do("tap FinishHome");
+		Assert.True(Active("MenuClass"));
+	}
+
+	[Fact]
+	public void FinishPanelKeepsTheBestTimeByItsRules()
+	{
+		Do("scene 1");
+		foreach (var (counter2, minMin, minSec, best) in new[] { (1, 0f, 0f, true), (2, 0f, 0f, false), (2, 1f, 30f, true) })
+		{
+			MenuClass.counter2 = counter2;
+			PlayerPrefs.SetFloat("MinMin", minMin);
+			PlayerPrefs.SetFloat("MinSec", minSec);
+			Do("wait 1");
+			Lap();
+			Assert.Equal(best, Active("NewBestSprite"));
+			Assert.Equal(best ? PlayerPrefs.GetFloat("seconds") : minSec, PlayerPrefs.GetFloat("MinSec"));
+			Assert.Equal(best ? "00:0:1" : "00:" + minMin + ":" + minSec, Label("FinishBest"));
+			Assert.Equal(2, MenuClass.counter2);
+			Do("tap FinishReplay");
+		}
+	}
+
+	[Fact]
 	public void PausePanelResumesReplaysAndGoesHome()
 	{
 		Do("scene 1", "tap PauseButton", "tap ResumeButton");

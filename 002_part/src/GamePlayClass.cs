@@ -12,6 +12,7 @@ public class GamePlayClass : MonoBehaviour
 		public GameObject MuteButton;
 		public GameObject GamePlayPanal;
 		public GameObject PausePanal;
+		public GameObject FinishPanal;
 		public static float Seconds = 0;
 		public static float Minutes;
 		public UILabel time;
@@ -60,6 +61,11 @@ public class GamePlayClass : MonoBehaviour
 				// time.
 				PlayerPrefs.SetFloat ("seconds", Seconds);
 				PlayerPrefs.SetFloat ("minutes", Minutes);
+				// A completed lap brings up the finish panel in place of the HUD.
+				if (LapTimer.isLevelComp) {
+						GamePlayPanal.SetActive (false);
+						FinishPanal.SetActive (true);
+				}
         
 		}
 
