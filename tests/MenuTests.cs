@@ -61,8 +61,10 @@ public class MenuTests : Play
 		Do("wait 0.1");
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal(1, Count("sound MenueButtonSounds.ButtonSound"));
-		Do("scene 1", "tap PauseButton", "wait 0.1");
-		Assert.Equal(1, Count("sound PlayModeButtonSounds.ButtonSound"));
+		Do("scene 1", "wait 0.1");
+		Assert.Equal(0, AudioListener.volume);
+		Do("tap SoundOnButton", "tap MuteButton", "tap PauseButton", "wait 0.1");
+		Assert.Equal(2, Count("sound PlayModeButtonSounds.ButtonSound"));
 	}
 
 	[Fact]

@@ -67,7 +67,7 @@ public class RaceTests : Play
 	public void FinishPanelKeepsTheBestTimeByItsRules()
 	{
 		Do("scene 1");
-		foreach (var (counter2, minMin, minSec, best) in new[] { (1, 0f, 0f, true), (2, 0f, 0f, false), (2, 1f, 30f, true) })
+		foreach (var (counter2, minMin, minSec, best) in new[] { (1, 0f, 0f, true), (2, 0f, 0f, false), (2, 1f, 30f, true), (2, 0f, 30f, true), (1, 0f, 30f, true) })
 		{
 			MenuClass.counter2 = counter2;
 			PlayerPrefs.SetFloat("MinMin", minMin);

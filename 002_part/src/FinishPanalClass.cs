@@ -21,6 +21,10 @@ public class FinishPanalClass : MonoBehaviour
 
 		Debug.Log("finish game");
 		
+		// counter2 is 1 again at each launch, so a best time kept from an earlier launch is
+		// compared by the same rules as later finishes.
+		if (MenuClass.counter2 == 1 && (PlayerPrefs.GetFloat ("MinMin") > 0 || PlayerPrefs.GetFloat ("MinSec") > 0))
+			MenuClass.counter2 = 2;
 		// While counter2 is 1, the best time is replaced only if both minutes and seconds are at
 		// least the stored ones; otherwise no branch matches and counter2 stays 1.
 		if ((PlayerPrefs.GetFloat ("minutes") >= PlayerPrefs.GetFloat ("MinMin")) && (PlayerPrefs.GetFloat ("seconds") >= PlayerPrefs.GetFloat ("MinSec")) && MenuClass.counter2 == 1)
@@ -37,7 +41,7 @@ public class FinishPanalClass : MonoBehaviour
 			NewBestSprite.SetActive(false);
 			
 		}
-		else if ((PlayerPrefs.GetFloat ("minutes") >= PlayerPrefs.GetFloat ("MinMin")) && (PlayerPrefs.GetFloat ("seconds") <= PlayerPrefs.GetFloat ("MinSec")) && MenuClass.counter2 != 1) 
+		else if ((PlayerPrefs.GetFloat ("minutes") > PlayerPrefs.GetFloat ("MinMin")) && (PlayerPrefs.GetFloat ("seconds") <= PlayerPrefs.GetFloat ("MinSec")) && MenuClass.counter2 != 1) 
 		{
 			MenuClass.counter2 = 2;
 			NewBestSprite.SetActive(false);

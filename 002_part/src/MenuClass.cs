@@ -119,6 +119,7 @@ public class MenuClass : MonoBehaviour {
 			AudioListener.volume = 0;
 			MenueButtonSounds.ButtonSoundPlay = false;
 			MenueButtonSounds.ButtonSoundBool =false;
+			PlayModeButtonSounds.ButtonSoundBool =false;
 			SoundOffButton.SetActive(true);
 			SoundOnButton.SetActive(false);
 			Debug.Log("sound off");
@@ -129,6 +130,7 @@ public class MenuClass : MonoBehaviour {
 			
 			MenueButtonSounds.ButtonSoundPlay = true;
 			MenueButtonSounds.ButtonSoundBool =true;
+			PlayModeButtonSounds.ButtonSoundBool =true;
 			SoundOnButton.SetActive(true);
 			SoundOffButton.SetActive(false);
 			Debug.Log("sound on");

@@ -19,15 +19,12 @@ public class LapTimer : MonoBehaviour {
 
 	public int oneI;
 
-	public LapTimer(){
-		SW = Screen.width; SH = Screen.height;
-	}
-
 	/// <summary>
 	/// The countdown starts 2 s after load; the race clock does not run until the "start"
 	/// preference is set to "1".
 	/// </summary>
 	void Start () {
+		SW = Screen.width; SH = Screen.height;
 		playOnce = false;
 		totTime = 0;
 		setMinHour();
@@ -73,8 +70,8 @@ public class LapTimer : MonoBehaviour {
 		if (!isLevelFailed)
 			timerBg.fontSize = (int)(SW * 0.035f);
 		if (!isLevelComp) {
-			// Screen size is read in the constructor, so this layout keeps the size from when the
-			// object was created.
+			// Screen size is read in Start, so this layout keeps the size from when the level
+			// started.
 			GUI.Button (new Rect (SW*0.4f, SH*0.02f, SW*0.15f, SH*0.1f),(setTimeFormate (hour) + ":" + setTimeFormate (min)+ ":" + setTimeFormate (sec))  , timerBg);
 
 			// The stored best time is in whole seconds. For example, 125 shows as 00:02:05.
@@ -104,13 +101,15 @@ public class LapTimer : MonoBehaviour {
 	}
 
 	void setTime(float time){
-		min = (int)(time/ 60);
+		min = (int)(time/ 60) % 60;
 		sec = (int)(time % 60);
+		hour = (int)(time / 3600);
 	}
 
 	void setTime1(float time){
 		sec1= (int)(time % 60);
-		min1 = (int)(time/ 60);
+		min1 = (int)(time/ 60) % 60;
+		hour1 = (int)(time / 3600);
 	}
 
 	void countDownStart(){

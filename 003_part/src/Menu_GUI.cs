@@ -35,6 +35,7 @@ public class Menu_GUI : MonoBehaviour {
 	bool auto,manual;
 	public GUISkin skin;
 	void Start(){
+		SW = Screen.width; SH = Screen.height;
 		getValueFromDb ();
 	}
 	void Update(){
@@ -47,13 +48,10 @@ public class Menu_GUI : MonoBehaviour {
 		}
 	}
 
-	public Menu_GUI(){
-		SW = Screen.width; SH = Screen.height;
-	}
-
 	void setTime(float time){
 		sec = (int)(time % 60);
-		min = (int)(time/ 60);
+		min = (int)(time/ 60) % 60;
+		hour = (int)(time / 3600);
 	}
 	public void getValueFromDb(){
 		// Sensitivity defaults to 50 when nothing is stored.
