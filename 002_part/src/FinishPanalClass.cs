@@ -25,8 +25,8 @@ public class FinishPanalClass : MonoBehaviour
 		// compared by the same rules as later finishes.
 		if (MenuClass.counter2 == 1 && (PlayerPrefs.GetFloat ("MinMin") > 0 || PlayerPrefs.GetFloat ("MinSec") > 0))
 			MenuClass.counter2 = 2;
-		// While counter2 is 1, the best time is replaced only if both minutes and seconds are at
-		// least the stored ones; otherwise no branch matches and counter2 stays 1.
+		// While counter2 is 1, no best time is stored yet (both are 0), so the first branch takes
+		// any time as the best.
 		if ((PlayerPrefs.GetFloat ("minutes") >= PlayerPrefs.GetFloat ("MinMin")) && (PlayerPrefs.GetFloat ("seconds") >= PlayerPrefs.GetFloat ("MinSec")) && MenuClass.counter2 == 1)
 		{
 			PlayerPrefs.SetFloat ("MinMin",PlayerPrefs.GetFloat ("minutes"));
