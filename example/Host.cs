@@ -30,8 +30,8 @@ public static class Host
 		Obj("Auto_Checked").SetActive(false);
 		Add<MenueButtonSounds>("Sounds").gameObject.AddComponent<AudioSource>();
 		Obj("Share").AddComponent<SharePlugin>();
-		Button<menubutton>("Setting", 650, 300, "MenuBtnType", MenuButton.Setting, "window", Obj("Setting"));
-		Button<menubutton>("Exit", 650, 380, "MenuBtnType", MenuButton.Exit);
+		Button<Menu_GUIButton>("Setting", 650, 300, "MenuBtnType", MenuButton.Setting, "window", Obj("Setting"));
+		Button<Menu_GUIButton>("Exit", 650, 380, "MenuBtnType", MenuButton.Exit);
 		Add<Menu_GUI>("MenuGUI", "menu", Obj("Setting"));
 	}
 

@@ -7,7 +7,7 @@ using UnityEngine;
 /// Exit opens its quit dialog.
 /// </summary>
 [Serializable]
-public class menubutton : levelcompleted {
+public class Menu_GUIButton : levelcompleted {
 	public MenuButton MenuBtnType;
 
 	public override void action_up ()
