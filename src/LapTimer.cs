@@ -38,7 +38,7 @@ public class LapTimer : MonoBehaviour {
 	/// always one second behind the total.
 	/// </summary>
 	void startTimer(){
-		setTime ((float)totTime);
+		setTime (totTime);
 		totTime++;
 
 	}
@@ -75,7 +75,7 @@ public class LapTimer : MonoBehaviour {
 			GUI.Button (new Rect (SW*0.4f, SH*0.02f, SW*0.15f, SH*0.1f),(setTimeFormate (hour) + ":" + setTimeFormate (min)+ ":" + setTimeFormate (sec))  , timerBg);
 
 			// The stored best time is in whole seconds. For example, 125 shows as 00:02:05.
-			setTime1((float)PlayerPrefs.GetInt("time",0));
+			setTime1(PlayerPrefs.GetInt("time",0));
 			GUI.Button (new Rect (SW*0.01f, SH*0.02f, SW*0.15f, SH*0.1f),(setTimeFormate (hour1) + ":" + setTimeFormate (min1)+ ":" + setTimeFormate (sec1))  , timerBg);
 
 			GUI.Button (new Rect (SW*0.83f, SH*0.16f, SW*0.15f, SH*0.1f), ("KPH: " + carSpeed), timerBg);

@@ -78,12 +78,11 @@ public class Menu_GUI : MonoBehaviour {
 	}
 
 	void OnGUI () {
-		bool b=true;
 		int bestTime =  PlayerPrefs.GetInt( "time", 0);
 
 		headingStyle.fontSize = (int)(SW * 0.03f);
 		bodyStyle.fontSize = (int)(SW * 0.02f);
-		setTime ((float)bestTime);
+		setTime (bestTime);
 		GUI.skin = skin;
 		if (isAboutPress) {
 			isAbout=true;
@@ -130,9 +129,9 @@ public class Menu_GUI : MonoBehaviour {
 			PlayerPrefs.SetInt("sonsitivity",(int)hSbarValue);
 
 			auto = GUI.Toggle(new Rect(SW*0.4f,SH*0.48f,SW*0.04f,SH*0.06f), auto, string.Empty, autoStyle);
-			if(auto==b) manual=!auto; else manual=true;
+			if(auto) manual=!auto; else manual=true;
 			manual = GUI.Toggle(new Rect(SW*0.7f,SH*0.48f,SW*0.04f,SH*0.06f), manual, string.Empty, manualStyle);
-			if(manual==b) auto=!manual; else auto=true;
+			if(manual) auto=!manual; else auto=true;
 
 			
 			GUI.Button(new Rect(SW*0.23f,SH*0.41f,SW*0.2f,SH*0.2f),"AUTO : ", bodyStyle);

@@ -86,10 +86,6 @@ public class levelcompleted : MonoBehaviour {
 
 	public virtual bool IsMobile ()
 	{
-		bool ios = Application.platform == RuntimePlatform.IPhonePlayer;
-		if (!ios) {
-			ios = Application.platform == RuntimePlatform.Android;
-		}
-		return ios;
+		return Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android;
 	}
 }

@@ -29,8 +29,7 @@ public class matchwith : MonoBehaviour {
 	{
 		// Missing keys read as 0.
 		p_flage_no = PlayerPrefs.GetInt ("player_tournament");
-		int status_tounament;
-		status_tounament = PlayerPrefs.GetInt ("status_tounament");
+		int status_tounament = PlayerPrefs.GetInt ("status_tounament");
 		PlayerPrefs.SetInt ("playerteam", p_flage_no);
 		// op_flage_no is static. For a status outside 0 to 3 it keeps its previous value and
 		// "oppentsteam" is not written.
