@@ -9,7 +9,7 @@ public class LapTimer : MonoBehaviour {
 	private float SW, SH; //ScreenWidth, ScreenHeight
 	private int counter = -1;
 	private string time;
-	private int hour, min ,sec ,hour1 ,min1 ,sec1;
+	private int hour, min ,sec ,bestHour ,bestMin ,bestSec;
 	[NonSerialized]
 	public static bool isTimeUp, isLevelFailed, playOnce, isLevelComp;
 	[NonSerialized]
@@ -27,7 +27,7 @@ public class LapTimer : MonoBehaviour {
 		SW = Screen.width; SH = Screen.height;
 		playOnce = false;
 		totTime = 0;
-		setMinHour();
+		setMinSec();
 		isTimeUp = true;
 		isLevelFailed = isLevelComp = false;
 		Invoke ("doFunctionality",2);
@@ -43,7 +43,7 @@ public class LapTimer : MonoBehaviour {
 
 	}
 
-	void setMinHour(){
+	void setMinSec(){
 		sec = totTime % 60;
 		min = totTime / 60;
 	}
@@ -75,8 +75,8 @@ public class LapTimer : MonoBehaviour {
 			GUI.Button (new Rect (SW*0.4f, SH*0.02f, SW*0.15f, SH*0.1f),(setTimeFormate (hour) + ":" + setTimeFormate (min)+ ":" + setTimeFormate (sec))  , timerBg);
 
 			// The stored best time is in whole seconds. For example, 125 shows as 00:02:05.
-			setTime1(PlayerPrefs.GetInt("time",0));
-			GUI.Button (new Rect (SW*0.01f, SH*0.02f, SW*0.15f, SH*0.1f),(setTimeFormate (hour1) + ":" + setTimeFormate (min1)+ ":" + setTimeFormate (sec1))  , timerBg);
+			setBestTime(PlayerPrefs.GetInt("time",0));
+			GUI.Button (new Rect (SW*0.01f, SH*0.02f, SW*0.15f, SH*0.1f),(setTimeFormate (bestHour) + ":" + setTimeFormate (bestMin)+ ":" + setTimeFormate (bestSec))  , timerBg);
 
 			GUI.Button (new Rect (SW*0.83f, SH*0.16f, SW*0.15f, SH*0.1f), ("KPH: " + carSpeed), timerBg);
 		}
@@ -106,10 +106,10 @@ public class LapTimer : MonoBehaviour {
 		hour = (int)(time / 3600);
 	}
 
-	void setTime1(float time){
-		sec1= (int)(time % 60);
-		min1 = (int)(time/ 60) % 60;
-		hour1 = (int)(time / 3600);
+	void setBestTime(float time){
+		bestSec= (int)(time % 60);
+		bestMin = (int)(time/ 60) % 60;
+		bestHour = (int)(time / 3600);
 	}
 
 	void countDownStart(){
