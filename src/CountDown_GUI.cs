@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class CountDown_GUI : MonoBehaviour
 {
     public int oneI;

@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class LapTimer : MonoBehaviour {
 	public GUISkin guiSkin;
 	public float timer = -1;
@@ -10,9 +8,7 @@ public class LapTimer : MonoBehaviour {
 	private int counter = -1;
 	private string time;
 	private int hour, min ,sec ,bestHour ,bestMin ,bestSec;
-	[NonSerialized]
 	public static bool isTimeUp, isLevelFailed, playOnce, isLevelComp;
-	[NonSerialized]
 	public static int carSpeed, totTime;
 	public GUIStyle timerBg;
 	public Texture signalTexture1, signalTexture2, signalTexture3, signalTexture4;

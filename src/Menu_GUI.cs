@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class Menu_GUI : MonoBehaviour {
 	public GUIStyle aboutStyle;
 	public GUIStyle aboutHeading;
@@ -12,11 +10,9 @@ public class Menu_GUI : MonoBehaviour {
 	public GUIStyle thumbstyle1;
 	public GUIStyle backstyle1;
 	public GUIStyle bestScore;
-	[NonSerialized]
 	public static bool isQuit, isAbout;
 	public GUITexture bg;
 	public GUIStyle barImage;
-	[NonSerialized]
 	public static bool isAboutPress;
 	Texture about;
 	public Texture texQuitBG,bgTexture;

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -6,7 +5,6 @@ using UnityEngine;
 /// levelcompleted button is. Setting hides the menu (window) and opens Menu_GUI's settings panel;
 /// Exit opens its quit dialog.
 /// </summary>
-[Serializable]
 public class Menu_GUIButton : levelcompleted {
 	public MenuButton MenuBtnType;
 

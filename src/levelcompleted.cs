@@ -1,14 +1,11 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class levelcompleted : MonoBehaviour {
 	public Btn BtnType;
 	public GUITexture level_guitexture;
 	public Texture2D[] level_tex2d;
 	public AudioClip click_BtnSound;
 	public GameObject window;
-	[NonSerialized]
 	public static int abc;
 	public levelcompleted () {
 		BtnType = Btn.Mainmenu;

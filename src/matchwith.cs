@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class matchwith : MonoBehaviour {
 	public GUITexture playerflages_guitexture;
 
@@ -13,10 +11,8 @@ public class matchwith : MonoBehaviour {
 
 	public Texture2D[] match_status;
 
-	[NonSerialized]
 	public static int p_flage_no;
 
-	[NonSerialized]
 	public static int op_flage_no;
 
 	void Start ()
