@@ -1,15 +1,12 @@
 using UnityEngine;
 
 public class levelcompleted : MonoBehaviour {
-	public Btn BtnType;
+	public Btn BtnType = Btn.Mainmenu;
 	public GUITexture level_guitexture;
 	public Texture2D[] level_tex2d;
 	public AudioClip click_BtnSound;
 	public GameObject window;
 	public static int abc;
-	public levelcompleted () {
-		BtnType = Btn.Mainmenu;
-	}
 	void Start ()
 	{
 
